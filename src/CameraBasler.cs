@@ -63,7 +63,7 @@ namespace MaxPiloteDll
 
             #region Camera Constructeur
               /// <summary>
-              /// Enumerates the devices, records one device's identity, subscribes to grab events
+              /// Enumerates the devices, records device 0's identity, subscribes to grab events
               /// and creates the camera control. It does not open the camera; the Connected setter
               /// does that. If no device is found, the events are not subscribed and State keeps
               /// its default value, cameraIdle (0).
@@ -78,9 +78,8 @@ namespace MaxPiloteDll
 
                   if (cameras.Count != 0)
                   {
-                      // Each pass overwrites the name, model and serial, so the last device in the
-                      // list is the one reported.
-                      foreach (DeviceEnumerator.Device device in cameras)
+                      // Device 0 is reported, the one that Connected and StartExposure use.
+                      DeviceEnumerator.Device device = cameras[0];
                       {
                           Nbr_Camera = 1;
                           Select_Camera = 0;
@@ -611,6 +610,7 @@ namespace MaxPiloteDll
               public void StartExposure(double Duration, bool Light)
               {
                       Cameras.ImageReady = false;
+                      HasExposed = true;
                       Cameras.m_Set_AOI_Rectangle();
                       Cameras.m_SetExposure(Select_Camera, (float)Duration * 1000000);
                   try
