@@ -214,6 +214,11 @@ namespace MaxPiloteDll
                           {
                               Cameras.m_Open(0);
                               Cameras.m_GetCameraParameters(0);
+                              // The offsets go to 0 on the camera first, since WidthMax and
+                              // HeightMax shrink by any offsets that a last session left there.
+                              Cameras.a_CameraParameters.AoI_PosX = 0;
+                              Cameras.a_CameraParameters.AoI_PosY = 0;
+                              Cameras.m_Set_AOI_Rectangle();
                               // Binning goes back to 1 before AOI_X and AOI_Y are taken from
                               // WidthMax and HeightMax, so the region covers the full unbinned
                               // frame.
@@ -221,8 +226,6 @@ namespace MaxPiloteDll
                               Cameras.m_Set_BinningY(0, 1);
                               Cameras.a_CameraParameters.AOI_X = Cameras.a_CameraParameters.WidthMax;
                               Cameras.a_CameraParameters.AOI_Y = Cameras.a_CameraParameters.HeightMax;
-                              Cameras.a_CameraParameters.AoI_PosX = 0;
-                              Cameras.a_CameraParameters.AoI_PosY = 0;
                               // Only m_Set_AOI_Rectangle sends the four cached region values to
                               // the camera. The fields above only change the cached struct.
                               Cameras.m_Set_AOI_Rectangle();
