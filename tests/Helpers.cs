@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -73,6 +76,52 @@ namespace MaxPiloteDll.Tests
                 Thread.Sleep(10);
             }
             Assert.True(condition(), "timed out");
+        }
+    }
+
+    /// <summary>A TCP server on 127.0.0.1 that takes one client, keeps what it sends and answers it.</summary>
+    sealed class Peer : IDisposable
+    {
+        readonly TcpListener listener;
+        readonly StringBuilder received = new StringBuilder();
+        TcpClient client;
+
+        public Peer(int port)
+        {
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+        public string Received { get { lock (received) return received.ToString(); } }
+
+        void Serve()
+        {
+            try
+            {
+                client = listener.AcceptTcpClient();
+                byte[] buffer = new byte[256];
+                int count;
+                while ((count = client.GetStream().Read(buffer, 0, buffer.Length)) > 0)
+                    lock (received) received.Append(Encoding.ASCII.GetString(buffer, 0, count));
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void Send(string text)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            client.GetStream().Write(bytes, 0, bytes.Length);
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+            if (client != null) client.Close();
         }
     }
 }
