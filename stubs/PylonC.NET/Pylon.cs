@@ -148,6 +148,8 @@ namespace PylonC.NET
         {
             if (rules != null) rules(feature);
             Features.Add(name, feature);
+            if (feature.Type == EGenApiNodeType.CommandNode)
+                return;
             if (feature.Selector == null)
                 values[name] = feature.Default;
             else
