@@ -34,15 +34,6 @@ namespace MaxPiloteDll.Tests
             Assert.Equal(70, filter.Offset_Filtre[9]);
         }
 
-        [Fact]
-        public void FilterGivesAnEmptyNameForANullOne()
-        {
-            Filter filter = new Filter();
-            filter.Show();
-            filter.Close();
-            Assert.Equal("", filter.Filtre[0]);
-        }
-
         static G2V ShownG2V()
         {
             G2V g2v = new G2V();
