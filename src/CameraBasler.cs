@@ -80,13 +80,11 @@ namespace MaxPiloteDll
                   {
                       // Device 0 is reported, the one that Connected and StartExposure use.
                       DeviceEnumerator.Device device = cameras[0];
-                      {
-                          Nbr_Camera = 1;
-                          Select_Camera = 0;
-                          CameraName = device.Name;
-                          CameraModel = device.Model;
-                          CameraSerial = device.Serial;
-                      }
+                      Nbr_Camera = 1;
+                      Select_Camera = 0;
+                      CameraName = device.Name;
+                      CameraModel = device.Model;
+                      CameraSerial = device.Serial;
 
                       State = CameraStates.cameraIdle;
 
