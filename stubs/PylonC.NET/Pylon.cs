@@ -250,6 +250,13 @@ namespace PylonC.NET
             return bool.Parse(Get(name));
         }
 
+        /// <summary>Writes a feature through an accessor of the given node type.</summary>
+        public void Set(string name, EGenApiNodeType type, string text)
+        {
+            Typed(name, type);
+            Set(name, text);
+        }
+
         public Feature Typed(string name, EGenApiNodeType type)
         {
             Feature feature = Find(name);
@@ -286,7 +293,7 @@ namespace PylonC.NET
             }
         }
 
-        bool FrameTriggerOn { get { return values["TriggerMode[FrameStart]"] == "On"; } }
+        public bool FrameTriggerOn { get { return values["TriggerMode[FrameStart]"] == "On"; } }
 
         void AcquisitionStart()
         {
@@ -344,8 +351,6 @@ namespace PylonC.NET
             return result;
         }
 
-        public bool WaitsForTrigger { get { return FrameTriggerOn; } }
-
         public void StopAcquisition() { acquiring = false; }
     }
 
@@ -374,8 +379,8 @@ namespace PylonC.NET
 
         public static EGenApiNodeType NodeGetType(NODE_HANDLE hNode) { KeyValuePair<StubCamera, string> node = Node(hNode); return node.Key.Find(node.Value).Type; }
         public static long IntegerGetValue(NODE_HANDLE hNode) { KeyValuePair<StubCamera, string> node = Node(hNode); return node.Key.GetInteger(node.Value); }
-        public static void IntegerSetValue(NODE_HANDLE hNode, long value) { KeyValuePair<StubCamera, string> node = Node(hNode); node.Key.Typed(node.Value, EGenApiNodeType.IntegerNode); node.Key.Set(node.Value, value.ToString(CultureInfo.InvariantCulture)); }
-        public static void BooleanSetValue(NODE_HANDLE hNode, bool value) { KeyValuePair<StubCamera, string> node = Node(hNode); node.Key.Typed(node.Value, EGenApiNodeType.BooleanNode); node.Key.Set(node.Value, value.ToString()); }
+        public static void IntegerSetValue(NODE_HANDLE hNode, long value) { KeyValuePair<StubCamera, string> node = Node(hNode); node.Key.Set(node.Value, EGenApiNodeType.IntegerNode, value.ToString(CultureInfo.InvariantCulture)); }
+        public static void BooleanSetValue(NODE_HANDLE hNode, bool value) { KeyValuePair<StubCamera, string> node = Node(hNode); node.Key.Set(node.Value, EGenApiNodeType.BooleanNode, value.ToString()); }
     }
 
     public static class Pylon
@@ -493,15 +498,15 @@ namespace PylonC.NET
         public static long DeviceGetIntegerFeatureMin(PYLON_DEVICE_HANDLE hDev, string name) { return Opened(hDev).Typed(name, EGenApiNodeType.IntegerNode).Min(); }
         public static long DeviceGetIntegerFeatureMax(PYLON_DEVICE_HANDLE hDev, string name) { return Opened(hDev).Typed(name, EGenApiNodeType.IntegerNode).Max(); }
         public static long DeviceGetIntegerFeatureInc(PYLON_DEVICE_HANDLE hDev, string name) { Opened(hDev).Typed(name, EGenApiNodeType.IntegerNode); return 1; }
-        public static void DeviceSetIntegerFeature(PYLON_DEVICE_HANDLE hDev, string name, long value) { StubCamera camera = Opened(hDev); camera.Typed(name, EGenApiNodeType.IntegerNode); camera.Set(name, value.ToString(CultureInfo.InvariantCulture)); }
+        public static void DeviceSetIntegerFeature(PYLON_DEVICE_HANDLE hDev, string name, long value) { Opened(hDev).Set(name, EGenApiNodeType.IntegerNode, value.ToString(CultureInfo.InvariantCulture)); }
 
         public static double DeviceGetFloatFeature(PYLON_DEVICE_HANDLE hDev, string name) { return Opened(hDev).GetFloat(name); }
         public static double DeviceGetFloatFeatureMin(PYLON_DEVICE_HANDLE hDev, string name) { return Opened(hDev).Typed(name, EGenApiNodeType.FloatNode).FloatMin; }
         public static double DeviceGetFloatFeatureMax(PYLON_DEVICE_HANDLE hDev, string name) { return Opened(hDev).Typed(name, EGenApiNodeType.FloatNode).FloatMax; }
-        public static void DeviceSetFloatFeature(PYLON_DEVICE_HANDLE hDev, string name, double value) { StubCamera camera = Opened(hDev); camera.Typed(name, EGenApiNodeType.FloatNode); camera.Set(name, value.ToString("R", CultureInfo.InvariantCulture)); }
+        public static void DeviceSetFloatFeature(PYLON_DEVICE_HANDLE hDev, string name, double value) { Opened(hDev).Set(name, EGenApiNodeType.FloatNode, value.ToString("R", CultureInfo.InvariantCulture)); }
 
         public static bool DeviceGetBooleanFeature(PYLON_DEVICE_HANDLE hDev, string name) { return Opened(hDev).GetBoolean(name); }
-        public static void DeviceSetBooleanFeature(PYLON_DEVICE_HANDLE hDev, string name, bool value) { StubCamera camera = Opened(hDev); camera.Typed(name, EGenApiNodeType.BooleanNode); camera.Set(name, value.ToString()); }
+        public static void DeviceSetBooleanFeature(PYLON_DEVICE_HANDLE hDev, string name, bool value) { Opened(hDev).Set(name, EGenApiNodeType.BooleanNode, value.ToString()); }
 
         public static string DeviceFeatureToString(PYLON_DEVICE_HANDLE hDev, string name) { return Opened(hDev).Get(name); }
         public static void DeviceFeatureFromString(PYLON_DEVICE_HANDLE hDev, string name, string value) { Opened(hDev).Set(name, value); }
@@ -522,7 +527,7 @@ namespace PylonC.NET
         {
             StubCamera camera = Opened(hDev);
             result = new PylonGrabResult_t();
-            if (camera.WaitsForTrigger)
+            if (camera.FrameTriggerOn)
             {
                 Thread.Sleep((int)timeout);
                 return false;
