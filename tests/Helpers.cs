@@ -84,7 +84,7 @@ namespace MaxPiloteDll.Tests
     {
         readonly TcpListener listener;
         readonly StringBuilder received = new StringBuilder();
-        TcpClient client;
+        volatile TcpClient client;
 
         public Peer(int port)
         {
@@ -115,6 +115,8 @@ namespace MaxPiloteDll.Tests
         public void Send(string text)
         {
             byte[] bytes = Encoding.ASCII.GetBytes(text);
+            // The client may be connected before this thread has taken it.
+            Helpers.WaitFor(() => client != null, 5000);
             client.GetStream().Write(bytes, 0, bytes.Length);
         }
 
