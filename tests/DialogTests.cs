@@ -83,7 +83,7 @@ namespace MaxPiloteDll.Tests
             using (Form form = new Form())
             {
                 ZoomBox zoom = ShownZoomBox(form);
-                // 400x300 in 210x190: fitted to the width, 210x157, centred at y = 16.
+                // 400x300 in 210x190: fitted to the width, 210x157 drawn 2 smaller, centred at y = 16.
                 Assert.Equal(new Size(208, 155), zoom.PicBox.Size);
                 Assert.Equal(new Point(0, 16), zoom.PicBox.Location);
 
