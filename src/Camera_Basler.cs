@@ -186,8 +186,6 @@ namespace MaxPiloteDll
                     (this.a_CameraParameters).GainInc = Pylon.DeviceGetIntegerFeatureInc(m_hDevice, "GainRaw");
                     (this.a_CameraParameters).Gain = Pylon.DeviceGetIntegerFeature(m_hDevice, "GainRaw");
                 }
-                // Set the gain to the middle of its range
-                (this.a_CameraParameters).Gain = (long)((this.a_CameraParameters).GainMax - Math.Round((((this.a_CameraParameters).GainMax - (this.a_CameraParameters).GainMin) / 2f)));
                 (this.a_CameraParameters).GainBoostSupported = false;
                 (this.a_CameraParameters).LogModeSupported = false;
 

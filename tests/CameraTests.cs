@@ -145,6 +145,8 @@ namespace MaxPiloteDll.Tests
         {
             Attach(Ace640);
             camera.Connected = true;
+            Assert.Equal(0, camera.Gain); // the stand-in camera's own GainRaw
+            camera.Gain = 300;
             camera.BinX = 2;
             camera.BinY = 2;
             Assert.Equal(new[] { 329, 247 }, new[] { camera.NumX, camera.NumY });
@@ -152,7 +154,6 @@ namespace MaxPiloteDll.Tests
             camera.StartY = 50;
             camera.NumX = 200;
             camera.NumY = 120;
-            camera.Gain = 300;
             Assert.Equal(300, camera.Gain);
 
             int[,] image = Expose(camera, 0.01);
