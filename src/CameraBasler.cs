@@ -395,7 +395,7 @@ namespace MaxPiloteDll
               /// <summary>
               /// The camera reports exposure times in microseconds. The value is divided by
               /// 1,000,000 to get seconds and rounded to a whole second. For example, 10,000,000 µs
-              /// gives 10 and 35 µs gives 0.
+              /// gives 10.
               /// </summary>
               public double ExposureMax
               {
@@ -409,7 +409,8 @@ namespace MaxPiloteDll
               {
                   get 
                   {
-                      return (Math.Round((double)Cameras.a_CameraParameters.ExposureTimeAbsMin / 1000000));
+                      // Not rounded: the minimum lies far below a second, so 35 µs gives 0.000035.
+                      return ((double)Cameras.a_CameraParameters.ExposureTimeAbsMin / 1000000);
                   }
               }
 
@@ -513,17 +514,16 @@ namespace MaxPiloteDll
               }
 
               /// <summary>
-              /// Fixed at 2 and not read from BinningXMax, which is the limit the BinX setter
-              /// actually checks.
+              /// BinningXMax, the limit that the BinX setter checks.
               /// </summary>
               public short MaxBinX
               {
-                get { return 2; }
+                get { return (short)Cameras.a_CameraParameters.BinningXMax; }
               }
 
               public short MaxBinY
               {
-                get { return 2; }
+                get { return (short)Cameras.a_CameraParameters.BinningYMax; }
               }
 
               public string Name
@@ -554,18 +554,24 @@ namespace MaxPiloteDll
               {
                   get
                   {
-                      // The calling thread keeps the en-US culture after the getter returns.
+                      // The calling thread gets its own culture back when the getter returns.
                       var currentCulture = Thread.CurrentThread.CurrentCulture;
                       Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-
-                      // Keyed on the exact model name like FullWellCapacity. Any other name
-                      // returns 9.
-                      if (this.CameraName == "acA640-100gm")
-                          return 5.6f;
-                      else if (this.CameraName == "acA1300-30gm")
-                          return 3.75;
-                      else
-                          return 9; 
+                      try
+                      {
+                          // Keyed on the exact model name like FullWellCapacity. Any other name
+                          // returns 9.
+                          if (this.CameraName == "acA640-100gm")
+                              return 5.6f;
+                          else if (this.CameraName == "acA1300-30gm")
+                              return 3.75;
+                          else
+                              return 9; 
+                      }
+                      finally
+                      {
+                          Thread.CurrentThread.CurrentCulture = currentCulture;
+                      }
                   }
 
               }
@@ -577,13 +583,19 @@ namespace MaxPiloteDll
 
                       var currentCulture = Thread.CurrentThread.CurrentCulture;
                       Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-
-                      if (this.CameraName == "acA640-100gm")
-                          return 5.6f;
-                      else if (this.CameraName == "acA1300-30gm")
-                          return 3.75;
-                      else
-                          return 9; 
+                      try
+                      {
+                          if (this.CameraName == "acA640-100gm")
+                              return 5.6f;
+                          else if (this.CameraName == "acA1300-30gm")
+                              return 3.75;
+                          else
+                              return 9; 
+                      }
+                      finally
+                      {
+                          Thread.CurrentThread.CurrentCulture = currentCulture;
+                      }
                   }
               }
 
@@ -603,13 +615,16 @@ namespace MaxPiloteDll
               }
 
               /// <summary>
-              /// The order matters. ImageReady is cleared first, then the cached region is pushed,
-              /// then the exposure is set, then the shot is taken. Duration is in seconds and is
-              /// sent in microseconds, so 2.5 s becomes 2,500,000. Only OneShot is inside the try,
-              /// so errors from the first three calls reach the caller.
+              /// The order matters. A grab still running is waited for first, since Stop waits for
+              /// its frame, so that no two grabs share the camera. Then ImageReady is cleared, the
+              /// cached region is pushed, the exposure is set and the shot is taken. Duration is in
+              /// seconds and is sent in microseconds, so 2.5 s becomes 2,500,000. Only OneShot is
+              /// inside the try, so errors from the calls before it reach the caller; an error of
+              /// OneShot puts the camera in the error state.
               /// </summary>
               public void StartExposure(double Duration, bool Light)
               {
+                      Cameras.Stop();
                       Cameras.ImageReady = false;
                       HasExposed = true;
                       Cameras.m_Set_AOI_Rectangle();
@@ -621,6 +636,7 @@ namespace MaxPiloteDll
                   catch (Exception Ex)
                   {
                       ShowException(Ex, Cameras.GetLastErrorMessage() + " Startexposure");
+                      State = CameraStates.cameraError;
                   }
               }
 

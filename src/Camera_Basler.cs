@@ -369,12 +369,13 @@ namespace MaxPiloteDll
 
             if (ofd_LoadFile != "")
             {
-                // An exception before br_load.Close leaves the file open, and it propagates to the
+                // A file that cannot be read is closed, and the exception propagates to the
                 // caller.
                 FileStream fs_load = new FileStream(ofd_LoadFile, FileMode.Open);
-                BinaryReader br_load = new BinaryReader(fs_load);
-                nodeFileContents = br_load.ReadString();
-                br_load.Close();
+                using (BinaryReader br_load = new BinaryReader(fs_load))
+                {
+                    nodeFileContents = br_load.ReadString();
+                }
                 Pylon.FeaturePersistenceLoadFromString(hTl, nodeFileContents, true);
                 m_GetCameraParameters(CameraIndex);
                 return true;
@@ -560,9 +561,9 @@ namespace MaxPiloteDll
         {
             if (Gamma_On)
             {
-                // GammaEnable is read before the implemented check, so cameras without it throw
-                // here, outside the try.
-                if (Pylon.DeviceGetBooleanFeature(m_hDevice, "GammaEnable") == false)
+                // GammaEnable is read only where it is implemented: other cameras are left as
+                // they are.
+                if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GammaEnable") && Pylon.DeviceGetBooleanFeature(m_hDevice, "GammaEnable") == false)
                 {
                     try
                     {
@@ -578,7 +579,7 @@ namespace MaxPiloteDll
             }
             else
             {
-                if (Pylon.DeviceGetBooleanFeature(m_hDevice, "GammaEnable") == true)
+                if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GammaEnable") && Pylon.DeviceGetBooleanFeature(m_hDevice, "GammaEnable") == true)
                 {
                     try
                     {
@@ -727,9 +728,9 @@ namespace MaxPiloteDll
         {
             if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Statistic_Buffer_Underrun_Count"))
             {
-                (this.a_CameraParameters).Bandwidth = Pylon.DeviceGetIntegerFeature(m_hDevice, "Statistic_Buffer_Underrun_Count");
+                return Pylon.DeviceGetIntegerFeature(m_hDevice, "Statistic_Buffer_Underrun_Count");
             }
-            return (this.a_CameraParameters).Bandwidth;
+            return 0;
         }
 
         public override double m_GetPixelClock(Int32 CameraIndex)
@@ -1852,18 +1853,15 @@ namespace MaxPiloteDll
                     }
                     ImageReadyEvent();
                     ImageReady = true;
-                    // Grabber resources are released only on the long-exposure path and only after
-                    // a successful image. A failed long grab leaves the grabber open.
-                    if (LongExposure) CleanUpGrab();
                 }
                 catch (Exception ex)
                 {
-                    // The log line below reads LastImage and resultBuffer. If either is null,
-                    // building the message itself throws inside the catch.
+                    // The log line below reads LastImage and resultBuffer, either of which may be
+                    // null here; a null one gives an empty length.
                     ShowException(ex, GetLastErrorMessage());
                     m_WriteException("Exception Image creation : " + ExceptionMessage + " Image datas : "
-                        + " ImageCam Buffer length : " + LastImage.Buffer.Length.ToString()
-                        + ",camera buffer length : " + resultBuffer.Array.Length.ToString()
+                        + " ImageCam Buffer length : " + LastImage?.Buffer.Length.ToString()
+                        + ",camera buffer length : " + resultBuffer?.Array.Length.ToString()
                         + ", calculated length" + (this.a_CameraParameters.AOI_X * this.a_CameraParameters.AOI_Y).ToString()
                         + " Width : " + this.a_CameraParameters.AOI_X.ToString()
                         + " height : " + this.a_CameraParameters.AOI_Y.ToString()
@@ -1873,6 +1871,9 @@ namespace MaxPiloteDll
                         + " Exposure length : " + this.a_CameraParameters.ExposureTimeAbs.ToString());
                 }
             }
+            // Grabber resources are released after every long exposure, whether it gave an image,
+            // failed or timed out, so that the next long exposure can open the grabber again.
+            if (LongExposure) CleanUpGrab();
         }
         public override object m_GetLastImageArray()
         {

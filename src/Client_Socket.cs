@@ -83,6 +83,7 @@ namespace MaxPiloteDll
                 {
                     MText = "Connect Failed!";
                     Actif = false;
+                    sock.Close();
                 }
             }
             catch (Exception ex)
@@ -95,7 +96,22 @@ namespace MaxPiloteDll
         {
             // Socket was the passed in object
             Socket sock = (Socket)ar.AsyncState;
-            SetupRecieveCallback(sock);
+            try
+            {
+                // No byte received means the server closed the connection: the socket is closed
+                // too, and the next connect opens a new one.
+                if (sock.EndReceive(ar) > 0)
+                {
+                    SetupRecieveCallback(sock);
+                    return;
+                }
+            }
+            catch (Exception ex)
+            {
+                MText = "Recieve failed!" + ex;
+            }
+            Actif = false;
+            sock.Close();
         }
 
         /// <summary>
@@ -112,12 +128,6 @@ namespace MaxPiloteDll
                 for (int i = 0; (i < readbuf.Length) && (readbuf[i] != 0); i++)
                 {
                     Trame[Ptr_Trame++] = readbuf[i];
-                    // A reply running past 50 bytes without a terminator is dropped whole.
-                    if (Ptr_Trame > 50 ) // Max 50 caracteres pour le starsplit
-                    {
-                        Array.Clear(Trame, 0, Trame.Length);
-                        Ptr_Trame = 0;
-                    }
                     // A terminator as the very first byte is kept as data, since Ptr_Trame must
                     // exceed 1. Example: "12\t" stores "12".
                     if ((Ptr_Trame > 1) && (Trame[Ptr_Trame - 1] == 0x09))
@@ -137,6 +147,13 @@ namespace MaxPiloteDll
                         String Text = System.Text.Encoding.ASCII.GetString(Trame, 0, Ptr_Trame - 2);
                         Chaine[NChaine++] = Text;
                         if (NChaine == 100) NChaine = 0;
+                        Array.Clear(Trame, 0, Trame.Length);
+                        Ptr_Trame = 0;
+                    }
+                    // A reply running past 50 bytes without a terminator is dropped whole; the
+                    // checks above have taken a terminated one already.
+                    if (Ptr_Trame > 50 ) // Max 50 caracteres pour le starsplit
+                    {
                         Array.Clear(Trame, 0, Trame.Length);
                         Ptr_Trame = 0;
                     }

@@ -142,6 +142,8 @@ namespace MaxPiloteDll
                 label3.Visible = true;
                 ComAO.Visible = true;
                 button1.Visible = false;
+                // A Starlight camera found below sets FCamera; none leaves it empty.
+                FCamera = "";
 
                 try
                 {

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static MaxPiloteDll.Tests.Helpers;
@@ -50,15 +52,18 @@ namespace MaxPiloteDll.Tests
             Assert.Equal("acA640-100gm", camera.Name);
             Assert.Equal("21234567", camera.CameraSerial);
             Assert.Equal("ICX618", camera.SensorName);
+            // Reading the pixel size leaves the caller's culture as it was.
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Assert.Equal(5.6f, camera.PixelSizeX);
             Assert.Equal(5.6f, camera.PixelSizeY);
+            Assert.Equal(CultureInfo.InvariantCulture, Thread.CurrentThread.CurrentCulture);
             Assert.Equal(8000, camera.FullWellCapacity);
             Assert.Matches(@"^\d+\.\d+$", camera.DriverVersion);
             camera.Connected = true;
             Assert.Equal(659, camera.CameraXSize);
             Assert.Equal(494, camera.CameraYSize);
             Assert.Equal(1, camera.ExposureMax);
-            Assert.Equal(0, camera.ExposureMin);
+            Assert.Equal(0.000035, camera.ExposureMin);
             Assert.Equal(500, camera.GainMax);
             Assert.Equal(0, camera.GainMin);
         }
@@ -173,6 +178,10 @@ namespace MaxPiloteDll.Tests
             camera.BinY = 0;
             camera.Gain = 501;
             Assert.Equal(new[] { 1, 1, 120, 659, 494 }, new[] { camera.BinX, camera.BinY, camera.Gain, camera.NumX, camera.NumY });
+            // So is gamma switching on a camera that has no GammaEnable.
+            object control = Field<object>(camera, "Cameras");
+            Call(control, "m_SetGammaOnOff", 0, true);
+            Call(control, "m_SetGammaOnOff", 0, false);
         }
 
         [Fact]
@@ -194,6 +203,12 @@ namespace MaxPiloteDll.Tests
             // The grabber is released: a timed exposure and a disconnect follow.
             image = Expose(camera, 0.01);
             Assert.Equal(20, image.GetLength(1));
+
+            // An exposure asked for while a long one runs waits for it to end.
+            start = DateTime.Now;
+            camera.StartExposure(1.5, true);
+            Assert.Equal(20, Expose(camera, 0.01).GetLength(1));
+            Assert.True(DateTime.Now - start >= TimeSpan.FromSeconds(1.5));
             camera.Connected = false;
             Assert.False(camera.Connected);
         }

@@ -33,7 +33,10 @@ namespace MaxPiloteDll.Tests
                 client.Send_Client_String("x");
                 Assert.Equal(0, client.NChaine);
                 Assert.All(client.Chaine, reply => Assert.Equal("", reply));
-                client.Client_Close();
+
+                // The server closing the connection ends it here too, so that Watch connects anew.
+                peer.Dispose();
+                WaitFor(() => !client.Actif, 5000);
             }
         }
 
