@@ -150,11 +150,11 @@ namespace MaxPiloteDll
                 int Hsup = 0;
                 if (this.Width >= W)
                 {
-                    Hsup = this.Width - W;
-                    Hsup /= 2;
+                    L = this.Width - W;
+                    L /= 2;
                 }
                 else
-                    L = W / 2 - this.Width / 2;
+                    Lsup = W / 2 - this.Width / 2;
 
                 int Ht = 0;
                 if (this.Height >= H)
@@ -163,12 +163,12 @@ namespace MaxPiloteDll
                     Ht /= 2;
                 }
                 else
-                    Lsup = H / 2 - this.Height / 2;
+                    Hsup = H / 2 - this.Height / 2;
                 OuterPanel.AutoScrollPosition = new Point(0, 0);// Pas Magique
-                PicBox.Location = new Point(Hsup, Ht);
+                PicBox.Location = new Point(L, Ht);
                 PicBox.Size = new System.Drawing.Size(W - 2, H - 2);
-                if ((L != 0) || (Lsup != 0))
-                    OuterPanel.AutoScrollPosition = new Point(L, Lsup);
+                if ((Lsup != 0) || (Hsup != 0))
+                    OuterPanel.AutoScrollPosition = new Point(Lsup, Hsup);
             }
         }
 
