@@ -173,128 +173,128 @@ namespace MaxPiloteDll
             {
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "SensorWidth"))
                 {
-                    (this.a_CameraParameters).SensorWidth = Pylon.DeviceGetIntegerFeature(m_hDevice, "SensorWidth");
+                    this.a_CameraParameters.SensorWidth = Pylon.DeviceGetIntegerFeature(m_hDevice, "SensorWidth");
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "SensorHeight"))
                 {
-                    (this.a_CameraParameters).SensorHeight = Pylon.DeviceGetIntegerFeature(m_hDevice, "SensorHeight");
+                    this.a_CameraParameters.SensorHeight = Pylon.DeviceGetIntegerFeature(m_hDevice, "SensorHeight");
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GainRaw"))
                 {
-                    (this.a_CameraParameters).GainMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "GainRaw");
-                    (this.a_CameraParameters).GainMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "GainRaw");
-                    (this.a_CameraParameters).GainInc = Pylon.DeviceGetIntegerFeatureInc(m_hDevice, "GainRaw");
-                    (this.a_CameraParameters).Gain = Pylon.DeviceGetIntegerFeature(m_hDevice, "GainRaw");
+                    this.a_CameraParameters.GainMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "GainRaw");
+                    this.a_CameraParameters.GainMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "GainRaw");
+                    this.a_CameraParameters.GainInc = Pylon.DeviceGetIntegerFeatureInc(m_hDevice, "GainRaw");
+                    this.a_CameraParameters.Gain = Pylon.DeviceGetIntegerFeature(m_hDevice, "GainRaw");
                 }
-                (this.a_CameraParameters).GainBoostSupported = false;
-                (this.a_CameraParameters).LogModeSupported = false;
+                this.a_CameraParameters.GainBoostSupported = false;
+                this.a_CameraParameters.LogModeSupported = false;
 
                 // Get the Gamma setting.
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Gamma"))
                 {
-                    (this.a_CameraParameters).GammaMax = Pylon.DeviceGetFloatFeatureMax(m_hDevice, "Gamma");
-                    (this.a_CameraParameters).GammaMin = Pylon.DeviceGetFloatFeatureMin(m_hDevice, "Gamma");
-                    (this.a_CameraParameters).Gamma = Pylon.DeviceGetFloatFeature(m_hDevice, "Gamma");
-                    (this.a_CameraParameters).Has_Gamma = true;
+                    this.a_CameraParameters.GammaMax = Pylon.DeviceGetFloatFeatureMax(m_hDevice, "Gamma");
+                    this.a_CameraParameters.GammaMin = Pylon.DeviceGetFloatFeatureMin(m_hDevice, "Gamma");
+                    this.a_CameraParameters.Gamma = Pylon.DeviceGetFloatFeature(m_hDevice, "Gamma");
+                    this.a_CameraParameters.Has_Gamma = true;
                 }
                 else
                 {
-                    (this.a_CameraParameters).Has_Gamma = false;
+                    this.a_CameraParameters.Has_Gamma = false;
                 }
 
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GammaEnable"))
                 {
-                    (this.a_CameraParameters).Gamma_Enabled = Convert.ToBoolean(Pylon.DeviceGetBooleanFeature(m_hDevice, "GammaEnable"));
+                    this.a_CameraParameters.Gamma_Enabled = Convert.ToBoolean(Pylon.DeviceGetBooleanFeature(m_hDevice, "GammaEnable"));
                 }
 
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Width"))
                 {
-                    (this.a_CameraParameters).WidthMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Width");
-                    (this.a_CameraParameters).WidthMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "Width");
-                    (this.a_CameraParameters).WidthInc = Pylon.DeviceGetIntegerFeatureInc(m_hDevice, "Width");
-                    (this.a_CameraParameters).Width = Pylon.DeviceGetIntegerFeature(m_hDevice, "Width");
+                    this.a_CameraParameters.WidthMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Width");
+                    this.a_CameraParameters.WidthMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "Width");
+                    this.a_CameraParameters.WidthInc = Pylon.DeviceGetIntegerFeatureInc(m_hDevice, "Width");
+                    this.a_CameraParameters.Width = Pylon.DeviceGetIntegerFeature(m_hDevice, "Width");
                 }
                 // This clamp runs even if Width is not implemented, in which case it compares
                 // stale cached values.
-                if ((this.a_CameraParameters).Width > (this.a_CameraParameters).WidthMax)
+                if (this.a_CameraParameters.Width > this.a_CameraParameters.WidthMax)
                 {
-                    (this.a_CameraParameters).Width = (this.a_CameraParameters).WidthMax;
+                    this.a_CameraParameters.Width = this.a_CameraParameters.WidthMax;
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Height"))
                 {
-                    (this.a_CameraParameters).HeightMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Height");
-                    (this.a_CameraParameters).HeightMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "Height");
-                    (this.a_CameraParameters).HeightInc = Pylon.DeviceGetIntegerFeatureInc(m_hDevice, "Height");
-                    (this.a_CameraParameters).Height = Pylon.DeviceGetIntegerFeature(m_hDevice, "Height");
+                    this.a_CameraParameters.HeightMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Height");
+                    this.a_CameraParameters.HeightMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "Height");
+                    this.a_CameraParameters.HeightInc = Pylon.DeviceGetIntegerFeatureInc(m_hDevice, "Height");
+                    this.a_CameraParameters.Height = Pylon.DeviceGetIntegerFeature(m_hDevice, "Height");
                 }
-                if ((this.a_CameraParameters).Height > (this.a_CameraParameters).HeightMax)
+                if (this.a_CameraParameters.Height > this.a_CameraParameters.HeightMax)
                 {
-                    (this.a_CameraParameters).Height = (this.a_CameraParameters).HeightMax;
+                    this.a_CameraParameters.Height = this.a_CameraParameters.HeightMax;
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "BlackLevelRaw"))
                 {
-                    (this.a_CameraParameters).BlackMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "BlackLevelRaw");
-                    (this.a_CameraParameters).BlackMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "BlackLevelRaw");
-                    (this.a_CameraParameters).BlackInc = Pylon.DeviceGetIntegerFeatureInc(m_hDevice, "BlackLevelRaw");
-                    (this.a_CameraParameters).Black = Pylon.DeviceGetIntegerFeature(m_hDevice, "BlackLevelRaw");
-                    (this.a_CameraParameters).Has_Black = true;
+                    this.a_CameraParameters.BlackMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "BlackLevelRaw");
+                    this.a_CameraParameters.BlackMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "BlackLevelRaw");
+                    this.a_CameraParameters.BlackInc = Pylon.DeviceGetIntegerFeatureInc(m_hDevice, "BlackLevelRaw");
+                    this.a_CameraParameters.Black = Pylon.DeviceGetIntegerFeature(m_hDevice, "BlackLevelRaw");
+                    this.a_CameraParameters.Has_Black = true;
                 }
                 else
                 {
-                    (this.a_CameraParameters).Has_Black = false;
+                    this.a_CameraParameters.Has_Black = false;
                 }
-                (this.a_CameraParameters).Supports_Mono8 = Pylon.DeviceFeatureIsAvailable(m_hDevice, "EnumEntry_PixelFormat_Mono8");
-                (this.a_CameraParameters).Supports_Mono12 = Pylon.DeviceFeatureIsAvailable(m_hDevice, "EnumEntry_PixelFormat_Mono12");
-                (this.a_CameraParameters).Supports_Mono16 = Pylon.DeviceFeatureIsAvailable(m_hDevice, "EnumEntry_PixelFormat_Mono16");
+                this.a_CameraParameters.Supports_Mono8 = Pylon.DeviceFeatureIsAvailable(m_hDevice, "EnumEntry_PixelFormat_Mono8");
+                this.a_CameraParameters.Supports_Mono12 = Pylon.DeviceFeatureIsAvailable(m_hDevice, "EnumEntry_PixelFormat_Mono12");
+                this.a_CameraParameters.Supports_Mono16 = Pylon.DeviceFeatureIsAvailable(m_hDevice, "EnumEntry_PixelFormat_Mono16");
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "PixelFormat"))
                 {
-                    (this.a_CameraParameters).PixelFormat = Pylon.DeviceFeatureToString(m_hDevice, "PixelFormat");
+                    this.a_CameraParameters.PixelFormat = Pylon.DeviceFeatureToString(m_hDevice, "PixelFormat");
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "ExposureAuto"))
                 {
                     String exposureAuto = "";
-                    (this.a_CameraParameters).ExposureAutoSupported = true;
+                    this.a_CameraParameters.ExposureAutoSupported = true;
                     exposureAuto = Pylon.DeviceFeatureToString(m_hDevice, "ExposureAuto");
                     if (exposureAuto == "Off")
                     {
-                        (this.a_CameraParameters).ExposureAuto = false;
+                        this.a_CameraParameters.ExposureAuto = false;
                     }
                     else
                     {
-                        (this.a_CameraParameters).ExposureAuto = true;
+                        this.a_CameraParameters.ExposureAuto = true;
                     }
                 }
                 else
                 {
-                    (this.a_CameraParameters).ExposureAutoSupported = false;
+                    this.a_CameraParameters.ExposureAutoSupported = false;
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "ExposureTimeAbs"))
                 {
-                    (this.a_CameraParameters).ExposureTimeAbsMax = Pylon.DeviceGetFloatFeatureMax(m_hDevice, "ExposureTimeAbs");
-                    (this.a_CameraParameters).ExposureTimeAbsMin = Pylon.DeviceGetFloatFeatureMin(m_hDevice, "ExposureTimeAbs");
+                    this.a_CameraParameters.ExposureTimeAbsMax = Pylon.DeviceGetFloatFeatureMax(m_hDevice, "ExposureTimeAbs");
+                    this.a_CameraParameters.ExposureTimeAbsMin = Pylon.DeviceGetFloatFeatureMin(m_hDevice, "ExposureTimeAbs");
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "AcquisitionFrameRateAbs"))
                 {
-                    (this.a_CameraParameters).AcquisitionFrameRateAbsMax = Pylon.DeviceGetFloatFeatureMax(m_hDevice, "AcquisitionFrameRateAbs");
-                    (this.a_CameraParameters).AcquisitionFrameRateAbsMin = Pylon.DeviceGetFloatFeatureMin(m_hDevice, "AcquisitionFrameRateAbs");
+                    this.a_CameraParameters.AcquisitionFrameRateAbsMax = Pylon.DeviceGetFloatFeatureMax(m_hDevice, "AcquisitionFrameRateAbs");
+                    this.a_CameraParameters.AcquisitionFrameRateAbsMin = Pylon.DeviceGetFloatFeatureMin(m_hDevice, "AcquisitionFrameRateAbs");
                     // The current rate read can throw even when the feature is implemented. A
                     // failure keeps the old cached value.
                     try
                     {
-                        (this.a_CameraParameters).AcquisitionFrameRateAbs = Pylon.DeviceGetFloatFeature(m_hDevice, "AcquisitionFrameRateAbs");
+                        this.a_CameraParameters.AcquisitionFrameRateAbs = Pylon.DeviceGetFloatFeature(m_hDevice, "AcquisitionFrameRateAbs");
                     }
                     catch
                     { }
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "AcquisitionFrameRateEnable"))
                 {
-                    (this.a_CameraParameters).AcquisitionFrameRateEnabled = Convert.ToBoolean(Pylon.DeviceGetBooleanFeature(m_hDevice, "AcquisitionFrameRateEnable"));
+                    this.a_CameraParameters.AcquisitionFrameRateEnabled = Convert.ToBoolean(Pylon.DeviceGetBooleanFeature(m_hDevice, "AcquisitionFrameRateEnable"));
                     try
                     {
-                        (this.a_CameraParameters).AcquisitionFrameRateAbs = Pylon.DeviceGetFloatFeature(m_hDevice, "AcquisitionFrameRateAbs");
+                        this.a_CameraParameters.AcquisitionFrameRateAbs = Pylon.DeviceGetFloatFeature(m_hDevice, "AcquisitionFrameRateAbs");
                     }
                     catch { }
-                    (this.a_CameraParameters).AcquisitionResultingFrameRateAbs = Pylon.DeviceGetFloatFeature(m_hDevice, "ResultingFrameRateAbs");
+                    this.a_CameraParameters.AcquisitionResultingFrameRateAbs = Pylon.DeviceGetFloatFeature(m_hDevice, "ResultingFrameRateAbs");
                 }
                 // This turns on hardware centring for both axes. It must be turned off again, as
                 // m_Set_AOI_Rectangle does, before any offset can be written.
@@ -303,49 +303,49 @@ namespace MaxPiloteDll
                     Pylon.DeviceSetBooleanFeature(m_hDevice, "CenterX", true);
                     Pylon.DeviceSetBooleanFeature(m_hDevice, "CenterY", true);
                 }
-                (this.a_CameraParameters).AOI_X = Pylon.DeviceGetIntegerFeature(m_hDevice, "Width");
-                (this.a_CameraParameters).AOI_Y = Pylon.DeviceGetIntegerFeature(m_hDevice, "Height");
-                (this.a_CameraParameters).HeightMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Height");
-                (this.a_CameraParameters).HeightMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "Height");
-                if ((this.a_CameraParameters).AOI_X > (this.a_CameraParameters).WidthMax)
+                this.a_CameraParameters.AOI_X = Pylon.DeviceGetIntegerFeature(m_hDevice, "Width");
+                this.a_CameraParameters.AOI_Y = Pylon.DeviceGetIntegerFeature(m_hDevice, "Height");
+                this.a_CameraParameters.HeightMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Height");
+                this.a_CameraParameters.HeightMin = Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "Height");
+                if (this.a_CameraParameters.AOI_X > this.a_CameraParameters.WidthMax)
                 {
-                    (this.a_CameraParameters).AOI_X = (this.a_CameraParameters).WidthMax;
+                    this.a_CameraParameters.AOI_X = this.a_CameraParameters.WidthMax;
                 }
-                if ((this.a_CameraParameters).AOI_Y > (this.a_CameraParameters).HeightMax)
+                if (this.a_CameraParameters.AOI_Y > this.a_CameraParameters.HeightMax)
                 {
-                    (this.a_CameraParameters).AOI_Y = (this.a_CameraParameters).HeightMax;
+                    this.a_CameraParameters.AOI_Y = this.a_CameraParameters.HeightMax;
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "BinningHorizontal"))
                 {
-                    (this.a_CameraParameters).BinningXMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "BinningHorizontal");
-                    (this.a_CameraParameters).BinningX = Pylon.DeviceGetIntegerFeature(m_hDevice, "BinningHorizontal");
-                    (this.a_CameraParameters).BinninXSupported = true;
+                    this.a_CameraParameters.BinningXMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "BinningHorizontal");
+                    this.a_CameraParameters.BinningX = Pylon.DeviceGetIntegerFeature(m_hDevice, "BinningHorizontal");
+                    this.a_CameraParameters.BinninXSupported = true;
                 }
                 else
                 {
-                    (this.a_CameraParameters).BinninXSupported = false;
+                    this.a_CameraParameters.BinninXSupported = false;
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "BinningVertical"))
                 {
-                    (this.a_CameraParameters).BinningYMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "BinningVertical");
-                    (this.a_CameraParameters).BinningY = Pylon.DeviceGetIntegerFeature(m_hDevice, "BinningVertical");
-                    (this.a_CameraParameters).BinninYSupported = true;
+                    this.a_CameraParameters.BinningYMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "BinningVertical");
+                    this.a_CameraParameters.BinningY = Pylon.DeviceGetIntegerFeature(m_hDevice, "BinningVertical");
+                    this.a_CameraParameters.BinninYSupported = true;
                 }
                 else
                 {
-                    (this.a_CameraParameters).BinninYSupported = false;
+                    this.a_CameraParameters.BinninYSupported = false;
                 }
 
 
-                (this.a_CameraParameters).SupportTriggerBurst = Pylon.DeviceFeatureIsImplemented(m_hDevice, "AcquisitionFrameCount");
+                this.a_CameraParameters.SupportTriggerBurst = Pylon.DeviceFeatureIsImplemented(m_hDevice, "AcquisitionFrameCount");
 
                 // The bounds are cast to uint, so a negative minimum wraps around to a large
                 // value.
-                if ((this.a_CameraParameters).SupportTriggerBurst)
+                if (this.a_CameraParameters.SupportTriggerBurst)
                 {
-                    (this.a_CameraParameters).TriggerBurstMax = (uint)Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "AcquisitionFrameCount");
-                    (this.a_CameraParameters).TriggerBurstMin = (uint)Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "AcquisitionFrameCount");
-                    (this.a_CameraParameters).SupportTriggerBurst = true;
+                    this.a_CameraParameters.TriggerBurstMax = (uint)Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "AcquisitionFrameCount");
+                    this.a_CameraParameters.TriggerBurstMin = (uint)Pylon.DeviceGetIntegerFeatureMin(m_hDevice, "AcquisitionFrameCount");
+                    this.a_CameraParameters.SupportTriggerBurst = true;
                 }
             }
         }
@@ -439,14 +439,14 @@ namespace MaxPiloteDll
         public override void m_SetExposure(int CameraIndex, float Exposure)
         {
             ImageReady = false;
-            if (!(this.a_CameraParameters).ExposureAuto)
+            if (!this.a_CameraParameters.ExposureAuto)
             {
                 try
                 {
                     if (Exposure <= a_CameraParameters.ExposureTimeAbsMax)
                     {
                         Pylon.DeviceSetFloatFeature(m_hDevice, "ExposureTimeAbs", Exposure);
-                        (this.a_CameraParameters).ExposureTimeAbs = Exposure;
+                        this.a_CameraParameters.ExposureTimeAbs = Exposure;
                         LongExposure = false;
                     }
                     else
@@ -495,7 +495,7 @@ namespace MaxPiloteDll
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GainRaw"))
                     {
                         Pylon.DeviceSetIntegerFeature(m_hDevice, "GainRaw", Gain);
-                        (this.a_CameraParameters).Gain = Gain;
+                        this.a_CameraParameters.Gain = Gain;
                     }
                 }
                 catch (Exception ex)
@@ -547,7 +547,7 @@ namespace MaxPiloteDll
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "BlackLevelRaw"))
                     {
                         Pylon.DeviceSetIntegerFeature(m_hDevice, "BlackLevelRaw", Black);
-                        (this.a_CameraParameters).Black = Black;
+                        this.a_CameraParameters.Black = Black;
                     }
                 }
                 catch (Exception ex)
@@ -570,7 +570,7 @@ namespace MaxPiloteDll
                         if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GammaEnable"))
                         {
                             Pylon.DeviceSetBooleanFeature(m_hDevice, "GammaEnable", true);
-                            (this.a_CameraParameters).Gamma_Enabled = Gamma_On;
+                            this.a_CameraParameters.Gamma_Enabled = Gamma_On;
                         }
                     }
                     catch
@@ -586,7 +586,7 @@ namespace MaxPiloteDll
                         if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GammaEnable"))
                         {
                             Pylon.DeviceSetBooleanFeature(m_hDevice, "GammaEnable", false);
-                            (this.a_CameraParameters).Gamma_Enabled = Gamma_On;
+                            this.a_CameraParameters.Gamma_Enabled = Gamma_On;
                         }
                     }
                     catch (Exception ex)
@@ -606,7 +606,7 @@ namespace MaxPiloteDll
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Gamma"))
                     {
                         Pylon.DeviceSetFloatFeature(m_hDevice, "Gamma", Gamma);
-                        (this.a_CameraParameters).Gamma = Gamma;
+                        this.a_CameraParameters.Gamma = Gamma;
                     }
                 }
                 catch (Exception ex)
@@ -627,7 +627,7 @@ namespace MaxPiloteDll
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "PixelFormat"))
                     {
                         Pylon.DeviceFeatureFromString(m_hDevice, "PixelFormat", "Mono8");
-                        (this.a_CameraParameters).PixelFormat = "Mono8";
+                        this.a_CameraParameters.PixelFormat = "Mono8";
                     }
                 }
                 catch (Exception ex)
@@ -642,7 +642,7 @@ namespace MaxPiloteDll
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "PixelFormat"))
                     {
                         Pylon.DeviceFeatureFromString(m_hDevice, "PixelFormat", "Mono12");
-                        (this.a_CameraParameters).PixelFormat = "Mono12";
+                        this.a_CameraParameters.PixelFormat = "Mono12";
                     }
                 }
                 catch (Exception ex)
@@ -657,7 +657,7 @@ namespace MaxPiloteDll
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "PixelFormat"))
                     {
                         Pylon.DeviceFeatureFromString(m_hDevice, "PixelFormat", "Mono16");
-                        (this.a_CameraParameters).PixelFormat = "Mono16";
+                        this.a_CameraParameters.PixelFormat = "Mono16";
                     }
                 }
                 catch (Exception ex)
@@ -676,7 +676,7 @@ namespace MaxPiloteDll
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "AcquisitionFrameRateEnable"))
                     {
                         Pylon.DeviceSetBooleanFeature(m_hDevice, "AcquisitionFrameRateEnable", FrameRateEnabled);
-                        (this.a_CameraParameters).AcquisitionFrameRateEnabled = FrameRateEnabled;
+                        this.a_CameraParameters.AcquisitionFrameRateEnabled = FrameRateEnabled;
                     }
                 }
                 catch (Exception ex)
@@ -688,14 +688,14 @@ namespace MaxPiloteDll
 
         public override void m_SetFrameRate(Int32 CameraIndex, float FrameRate)
         {
-            if (FrameRate <= (this.a_CameraParameters).AcquisitionFrameRateAbsMax && FrameRate >= (this.a_CameraParameters).AcquisitionFrameRateAbsMin)
+            if (FrameRate <= this.a_CameraParameters.AcquisitionFrameRateAbsMax && FrameRate >= this.a_CameraParameters.AcquisitionFrameRateAbsMin)
             {
                 try
                 {
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "AcquisitionFrameRateAbs"))
                     {
                         Pylon.DeviceSetFloatFeature(m_hDevice, "AcquisitionFrameRateAbs", FrameRate);
-                        (this.a_CameraParameters).AcquisitionFrameRateAbs = FrameRate;
+                        this.a_CameraParameters.AcquisitionFrameRateAbs = FrameRate;
                     }
                 }
                 catch (Exception ex)
@@ -709,7 +709,7 @@ namespace MaxPiloteDll
         {
             if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "ResultingFrameRateAbs"))
             {
-                (this.a_CameraParameters).AcquisitionResultingFrameRateAbs = Pylon.DeviceGetFloatFeature(m_hDevice, "ResultingFrameRateAbs");
+                this.a_CameraParameters.AcquisitionResultingFrameRateAbs = Pylon.DeviceGetFloatFeature(m_hDevice, "ResultingFrameRateAbs");
             }
         }
 
@@ -717,7 +717,7 @@ namespace MaxPiloteDll
         {
             if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GevSCDCT"))
             {
-                (this.a_CameraParameters).Bandwidth = Pylon.DeviceGetIntegerFeature(m_hDevice, "GevSCDCT");
+                this.a_CameraParameters.Bandwidth = Pylon.DeviceGetIntegerFeature(m_hDevice, "GevSCDCT");
             }
             // GevSCDCT is cached in the Bandwidth field. Without the feature, the last cached
             // value is returned.
@@ -752,15 +752,15 @@ namespace MaxPiloteDll
 
         public override void m_Set_AOI_X(Int32 CameraIndex, long AOI_X)
         {
-            if (AOI_X >= (this.a_CameraParameters).WidthMin && AOI_X <= (this.a_CameraParameters).WidthMax)
+            if (AOI_X >= this.a_CameraParameters.WidthMin && AOI_X <= this.a_CameraParameters.WidthMax)
             {
                 try
                 {
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Width"))
                     {
                         Pylon.DeviceSetIntegerFeature(m_hDevice, "Width", AOI_X);
-                        (this.a_CameraParameters).AOI_X = AOI_X;
-                        (this.a_CameraParameters).Width = AOI_X;
+                        this.a_CameraParameters.AOI_X = AOI_X;
+                        this.a_CameraParameters.Width = AOI_X;
                     }
                 }
                 catch (Exception ex)
@@ -772,15 +772,15 @@ namespace MaxPiloteDll
 
         public override void m_Set_AOI_Y(Int32 CameraIndex, long AOI_Y)
         {
-            if (AOI_Y >= (this.a_CameraParameters).HeightMin && AOI_Y <= (this.a_CameraParameters).HeightMax)
+            if (AOI_Y >= this.a_CameraParameters.HeightMin && AOI_Y <= this.a_CameraParameters.HeightMax)
             {
                 try
                 {
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Height"))
                     {
                         Pylon.DeviceSetIntegerFeature(m_hDevice, "Height", AOI_Y);
-                        (this.a_CameraParameters).AOI_Y = AOI_Y;
-                        (this.a_CameraParameters).Height = AOI_Y;
+                        this.a_CameraParameters.AOI_Y = AOI_Y;
+                        this.a_CameraParameters.Height = AOI_Y;
                     }
                 }
                 catch (Exception ex)
@@ -799,13 +799,13 @@ namespace MaxPiloteDll
         {
             // The requested size is clamped to the current maxima, which binning changes. Offsets
             // are not checked against the remaining sensor area.
-            if ((this.a_CameraParameters).AOI_X > (this.a_CameraParameters).WidthMax)
+            if (this.a_CameraParameters.AOI_X > this.a_CameraParameters.WidthMax)
             {
-                (this.a_CameraParameters).AOI_X = (this.a_CameraParameters).WidthMax;
+                this.a_CameraParameters.AOI_X = this.a_CameraParameters.WidthMax;
             }
-            if ((this.a_CameraParameters).AOI_Y > (this.a_CameraParameters).HeightMax)
+            if (this.a_CameraParameters.AOI_Y > this.a_CameraParameters.HeightMax)
             {
-                (this.a_CameraParameters).AOI_Y = (this.a_CameraParameters).HeightMax;
+                this.a_CameraParameters.AOI_Y = this.a_CameraParameters.HeightMax;
             }
             try
             {
@@ -831,24 +831,24 @@ namespace MaxPiloteDll
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "OffsetX"))
                 {
                     Pylon.DeviceSetIntegerFeature(m_hDevice, "OffsetX", OffsetX);
-                    (this.a_CameraParameters).AoI_PosX = OffsetX;
+                    this.a_CameraParameters.AoI_PosX = OffsetX;
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "OffsetY"))
                 {
                     Pylon.DeviceSetIntegerFeature(m_hDevice, "OffsetY", OffsetY);
-                    (this.a_CameraParameters).AoI_PosY = OffsetY;
+                    this.a_CameraParameters.AoI_PosY = OffsetY;
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Height"))
                 {
                     Pylon.DeviceSetIntegerFeature(m_hDevice, "Height", Height);
-                    (this.a_CameraParameters).AOI_Y = Height;
-                    (this.a_CameraParameters).Height = Height;
+                    this.a_CameraParameters.AOI_Y = Height;
+                    this.a_CameraParameters.Height = Height;
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Width"))
                 {
                     Pylon.DeviceSetIntegerFeature(m_hDevice, "Width", Width);
-                    (this.a_CameraParameters).AOI_X = Width;
-                    (this.a_CameraParameters).Width = Width;
+                    this.a_CameraParameters.AOI_X = Width;
+                    this.a_CameraParameters.Width = Width;
                 }
             }
             catch
@@ -874,15 +874,15 @@ namespace MaxPiloteDll
         /// </summary>
         public override void m_Set_BinningX(Int32 CameraIndex, long BinX)
         {
-            if (BinX <= (this.a_CameraParameters).BinningXMax)
+            if (BinX <= this.a_CameraParameters.BinningXMax)
             {
                 try
                 {
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "BinningHorizontal"))
                     {
                         Pylon.DeviceSetIntegerFeature(m_hDevice, "BinningHorizontal", BinX);
-                        (this.a_CameraParameters).BinningX = BinX;
-                        (this.a_CameraParameters).WidthMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Width");
+                        this.a_CameraParameters.BinningX = BinX;
+                        this.a_CameraParameters.WidthMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Width");
                     }
                 }
                 catch (Exception ex)
@@ -898,15 +898,15 @@ namespace MaxPiloteDll
         /// </summary>
         public override void m_Set_BinningY(Int32 CameraIndex, long BinY)
         {
-            if (BinY <= (this.a_CameraParameters).BinningYMax)
+            if (BinY <= this.a_CameraParameters.BinningYMax)
             {
                 try
                 {
                     if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "BinningVertical"))
                     {
                         Pylon.DeviceSetIntegerFeature(m_hDevice, "BinningVertical", BinY);
-                        (this.a_CameraParameters).BinningY = BinY;
-                        (this.a_CameraParameters).HeightMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Height");
+                        this.a_CameraParameters.BinningY = BinY;
+                        this.a_CameraParameters.HeightMax = Pylon.DeviceGetIntegerFeatureMax(m_hDevice, "Height");
                     }
                 }
                 catch (Exception ex)
@@ -1099,7 +1099,7 @@ namespace MaxPiloteDll
         #region "Public methods"
         public override bool IsOpen()
         {
-            return (m_open);
+            return m_open;
         }
 
         public override void m_Open(UInt32 index)
@@ -1244,7 +1244,7 @@ namespace MaxPiloteDll
             {
                 if (m_grabbedBuffers.Count > 0)
                 {
-                    return (m_grabbedBuffers[0].ImageData);
+                    return m_grabbedBuffers[0].ImageData;
                 }
             }
             return null;
@@ -1255,7 +1255,7 @@ namespace MaxPiloteDll
             {
                 if (m_grabbedBuffers.Count > 0)
                 {
-                    return (m_grabbedBuffers[0].RawBuffer);
+                    return m_grabbedBuffers[0].RawBuffer;
                 }
             }
             return null;
@@ -1746,7 +1746,7 @@ namespace MaxPiloteDll
             m_SetTriggerInputMode(false);
             m_SetExposureModeTimed();
             m_SetTriggerSelectorToAcquisitionStart();
-            (this.a_CameraParameters).ExposureTimeAbsMax = Pylon.DeviceGetFloatFeatureMax(m_hDevice, "ExposureTimeAbs");
+            this.a_CameraParameters.ExposureTimeAbsMax = Pylon.DeviceGetFloatFeatureMax(m_hDevice, "ExposureTimeAbs");
 
             // The camera is grabbing
             GrabbingStartedEvent();
@@ -1756,7 +1756,7 @@ namespace MaxPiloteDll
             // Frames whose exposure fits the camera's own ExposureTimeAbs range are grabbed with a
             // single timed frame. Longer exposures fall to the else branch, where the length of a
             // trigger pulse on Line1 sets the exposure.
-            if (this.a_CameraParameters.ExposureTimeAbs <= (this.a_CameraParameters).ExposureTimeAbsMax)
+            if (this.a_CameraParameters.ExposureTimeAbs <= this.a_CameraParameters.ExposureTimeAbsMax)
             {
                 // The 12000 ms timeout is the longest the call waits. A false return raises
                 // GrabTimeOutEvent, but execution carries on and grabResult is still inspected
@@ -1817,13 +1817,13 @@ namespace MaxPiloteDll
 
             // Failed and Grabbed are the only statuses acted on. Any other status leaves
             // LastImage, imagearray and ImageReady unchanged.
-            if ((grabResult.Status == EPylonGrabStatus.Failed))
+            if (grabResult.Status == EPylonGrabStatus.Failed)
             {
                 GrabErrorEvent();
                 m_WriteException("Grab failure occurred, exposure time :" + this.a_CameraParameters.ExposureTimeAbs.ToString());
             }
 
-            if ((grabResult.Status == EPylonGrabStatus.Grabbed))
+            if (grabResult.Status == EPylonGrabStatus.Grabbed)
             {
                 CameraDownloadingEvent();
                 try
@@ -1836,8 +1836,8 @@ namespace MaxPiloteDll
                         null, String.Format("{0:00}", DateTime.Now.Day), String.Format("{0:00}", DateTime.Now.Month), String.Format("{0:0000}", DateTime.Now.Year), String.Format("{0:00}", DateTime.Now.Hour), String.Format("{0:00}", DateTime.Now.Minute), String.Format("{0:00}", DateTime.Now.Second), String.Format("{0:0000}", DateTime.Now.Millisecond), DateTime.Now.Ticks.ToString());
 
                     // Convert array into two dim. array
-                    (imagearray) = new Int64[this.a_CameraParameters.AOI_X * this.a_CameraParameters.AOI_Y];
-                    (imagearray) = Array.CreateInstance(typeof(Int32), grabResult.SizeX, grabResult.SizeY);
+                    imagearray = new Int64[this.a_CameraParameters.AOI_X * this.a_CameraParameters.AOI_Y];
+                    imagearray = Array.CreateInstance(typeof(Int32), grabResult.SizeX, grabResult.SizeY);
                     int div;
                     int rem = 0;
                     int line = 0;
@@ -1845,11 +1845,11 @@ namespace MaxPiloteDll
                     // The flat buffer is row-major with SizeX pixels per row. Index i maps to
                     // column i % SizeX and row i / SizeX. With SizeX 640, index 1285 goes to
                     // column 5, row 2. The array is indexed [x, y], not [row, col].
-                    for (int i = 0; i < ((grabResult.SizeX) * (grabResult.SizeY)); i++)
+                    for (int i = 0; i < grabResult.SizeX * grabResult.SizeY; i++)
                     {
                         div = Math.DivRem(i, grabResult.SizeX, out rem);
                         line = div;
-                        (imagearray).SetValue(LastImage.Buffer[i], rem, line);
+                        imagearray.SetValue(LastImage.Buffer[i], rem, line);
                     }
                     ImageReadyEvent();
                     ImageReady = true;
