@@ -204,7 +204,7 @@ namespace MaxPiloteDll
 
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GammaEnable"))
                 {
-                    this.a_CameraParameters.Gamma_Enabled = Convert.ToBoolean(Pylon.DeviceGetBooleanFeature(m_hDevice, "GammaEnable"));
+                    this.a_CameraParameters.Gamma_Enabled = Pylon.DeviceGetBooleanFeature(m_hDevice, "GammaEnable");
                 }
 
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "Width"))
@@ -252,9 +252,8 @@ namespace MaxPiloteDll
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "ExposureAuto"))
                 {
-                    String exposureAuto = "";
                     this.a_CameraParameters.ExposureAutoSupported = true;
-                    exposureAuto = Pylon.DeviceFeatureToString(m_hDevice, "ExposureAuto");
+                    String exposureAuto = Pylon.DeviceFeatureToString(m_hDevice, "ExposureAuto");
                     if (exposureAuto == "Off")
                     {
                         this.a_CameraParameters.ExposureAuto = false;
@@ -288,7 +287,7 @@ namespace MaxPiloteDll
                 }
                 if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "AcquisitionFrameRateEnable"))
                 {
-                    this.a_CameraParameters.AcquisitionFrameRateEnabled = Convert.ToBoolean(Pylon.DeviceGetBooleanFeature(m_hDevice, "AcquisitionFrameRateEnable"));
+                    this.a_CameraParameters.AcquisitionFrameRateEnabled = Pylon.DeviceGetBooleanFeature(m_hDevice, "AcquisitionFrameRateEnable");
                     try
                     {
                         this.a_CameraParameters.AcquisitionFrameRateAbs = Pylon.DeviceGetFloatFeature(m_hDevice, "AcquisitionFrameRateAbs");
@@ -394,9 +393,8 @@ namespace MaxPiloteDll
         /// </summary>
         public override bool m_SaveCameraParameters(Int32 CameraIndex)
         {
-            string nodeFileContents = "";
             NODEMAP_HANDLE hTl = Pylon.DeviceGetNodeMap(m_hDevice);
-            nodeFileContents = Pylon.FeaturePersistenceSaveToString(hTl);
+            string nodeFileContents = Pylon.FeaturePersistenceSaveToString(hTl);
 
             SaveFileDialog ofd_save = new SaveFileDialog();
             ofd_save.Title = "Basler configuration save";
@@ -427,8 +425,7 @@ namespace MaxPiloteDll
         {
             // This checks accessibility by enumeration index with control access. It does not use
             // or open m_hDevice.
-            bool isAvailable = Pylon.IsDeviceAccessible((uint)CameraIndex, Pylon.cPylonAccessModeControl);
-            return (isAvailable);
+            return Pylon.IsDeviceAccessible((uint)CameraIndex, Pylon.cPylonAccessModeControl);
         }
 
         /// <summary>
@@ -1836,9 +1833,7 @@ namespace MaxPiloteDll
                         null, String.Format("{0:00}", DateTime.Now.Day), String.Format("{0:00}", DateTime.Now.Month), String.Format("{0:0000}", DateTime.Now.Year), String.Format("{0:00}", DateTime.Now.Hour), String.Format("{0:00}", DateTime.Now.Minute), String.Format("{0:00}", DateTime.Now.Second), String.Format("{0:0000}", DateTime.Now.Millisecond), DateTime.Now.Ticks.ToString());
 
                     // Convert array into two dim. array
-                    imagearray = new Int64[this.a_CameraParameters.AOI_X * this.a_CameraParameters.AOI_Y];
                     imagearray = Array.CreateInstance(typeof(Int32), grabResult.SizeX, grabResult.SizeY);
-                    int div;
                     int rem = 0;
                     int line = 0;
 
@@ -1847,8 +1842,7 @@ namespace MaxPiloteDll
                     // column 5, row 2. The array is indexed [x, y], not [row, col].
                     for (int i = 0; i < grabResult.SizeX * grabResult.SizeY; i++)
                     {
-                        div = Math.DivRem(i, grabResult.SizeX, out rem);
-                        line = div;
+                        line = Math.DivRem(i, grabResult.SizeX, out rem);
                         imagearray.SetValue(LastImage.Buffer[i], rem, line);
                     }
                     ImageReadyEvent();
