@@ -109,7 +109,7 @@ namespace MaxPiloteDll
 
                       try
                       {
-                          // initialization part 2 - create the camera control
+                          // create the camera control
                           Cameras.m_InitializeCameraControl();
                       }
                       catch (Exception CameraControl_Evx)
@@ -274,7 +274,7 @@ namespace MaxPiloteDll
               public short InterfaceVersion
               {
                 // Reports ASCOM camera interface version 2.
-                get { return (short)(2); }
+                get { return 2; }
               }
 
               // Private helper functions :
@@ -401,7 +401,7 @@ namespace MaxPiloteDll
               {
                   get 
                   {
-                      return(Math.Round((double)Cameras.a_CameraParameters.ExposureTimeAbsMax/1000000));
+                      return Math.Round(Cameras.a_CameraParameters.ExposureTimeAbsMax/1000000);
                   }
               }
 
@@ -410,7 +410,7 @@ namespace MaxPiloteDll
                   get 
                   {
                       // Not rounded: the minimum lies far below a second, so 35 µs gives 0.000035.
-                      return ((double)Cameras.a_CameraParameters.ExposureTimeAbsMin / 1000000);
+                      return Cameras.a_CameraParameters.ExposureTimeAbsMin / 1000000;
                   }
               }
 
@@ -499,7 +499,7 @@ namespace MaxPiloteDll
                       {
                           // Same microsecond-to-whole-second conversion as ExposureMax.
                           if (HasExposed)
-                              return (Math.Round((double)Cameras.a_CameraParameters.ExposureTimeAbs/1000000));
+                              return Math.Round(Cameras.a_CameraParameters.ExposureTimeAbs/1000000);
                           else
                               return -1;
                       }
