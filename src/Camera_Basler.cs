@@ -56,7 +56,7 @@ namespace MaxPiloteDll
         protected DeviceCallbackHandler m_callbackHandler;
         protected uint m_numberOfBuffersUsed = 1;
         protected String m_lastError = "";
-        private string hRes = "";
+        private string lineReadBack = "";
         private System.Array imagearray; //imagearray is an array that holds image information
 
         public uint numDevicesAvail = 0;          // number of camera devices available
@@ -357,7 +357,7 @@ namespace MaxPiloteDll
         public override bool m_LoadCameraParameters(Int32 CameraIndex)
         {
             String nodeFileContents = "";
-            NODEMAP_HANDLE hTl = Pylon.DeviceGetNodeMap(m_hDevice);
+            NODEMAP_HANDLE hNodeMap = Pylon.DeviceGetNodeMap(m_hDevice);
 
             OpenFileDialog ofd_load = new OpenFileDialog();
             ofd_load.Title = "Basler configuration load";
@@ -375,7 +375,7 @@ namespace MaxPiloteDll
                 {
                     nodeFileContents = br_load.ReadString();
                 }
-                Pylon.FeaturePersistenceLoadFromString(hTl, nodeFileContents, true);
+                Pylon.FeaturePersistenceLoadFromString(hNodeMap, nodeFileContents, true);
                 m_GetCameraParameters(CameraIndex);
                 return true;
             }
@@ -393,24 +393,24 @@ namespace MaxPiloteDll
         /// </summary>
         public override bool m_SaveCameraParameters(Int32 CameraIndex)
         {
-            NODEMAP_HANDLE hTl = Pylon.DeviceGetNodeMap(m_hDevice);
-            string nodeFileContents = Pylon.FeaturePersistenceSaveToString(hTl);
+            NODEMAP_HANDLE hNodeMap = Pylon.DeviceGetNodeMap(m_hDevice);
+            string nodeFileContents = Pylon.FeaturePersistenceSaveToString(hNodeMap);
 
-            SaveFileDialog ofd_save = new SaveFileDialog();
-            ofd_save.Title = "Basler configuration save";
-            ofd_save.AddExtension = true;
-            ofd_save.DefaultExt = "Bas";
-            ofd_save.Filter = "Bas files (*.bas)|*.bas";
-            ofd_save.ShowDialog();
-            String ofd_SaveFile = ofd_save.FileName;
-            if (ofd_SaveFile != "")
+            SaveFileDialog sfd_save = new SaveFileDialog();
+            sfd_save.Title = "Basler configuration save";
+            sfd_save.AddExtension = true;
+            sfd_save.DefaultExt = "Bas";
+            sfd_save.Filter = "Bas files (*.bas)|*.bas";
+            sfd_save.ShowDialog();
+            String sfd_SaveFile = sfd_save.FileName;
+            if (sfd_SaveFile != "")
             {
-                FileStream fs_save = new FileStream(ofd_SaveFile, FileMode.Create);
-                BinaryWriter br_save = new BinaryWriter(fs_save);
+                FileStream fs_save = new FileStream(sfd_SaveFile, FileMode.Create);
+                BinaryWriter bw_save = new BinaryWriter(fs_save);
                 // BinaryWriter.Write(string) adds a 7-bit-encoded length prefix. That makes the
                 // file readable only by ReadString, not as plain text.
-                br_save.Write(nodeFileContents);
-                br_save.Close();
+                bw_save.Write(nodeFileContents);
+                bw_save.Close();
 
                 return true;
             }
@@ -507,8 +507,8 @@ namespace MaxPiloteDll
             try
             {
                 String NodeName = "EnableResend";
-                NODEMAP_HANDLE hStreamGrabber = Pylon.StreamGrabberGetNodeMap(m_hGrabber);
-                NODE_HANDLE hNode = GenApi.NodeMapGetNode(hStreamGrabber, NodeName);
+                NODEMAP_HANDLE hGrabberNodeMap = Pylon.StreamGrabberGetNodeMap(m_hGrabber);
+                NODE_HANDLE hNode = GenApi.NodeMapGetNode(hGrabberNodeMap, NodeName);
 
                 if (!hNode.IsValid)
                 {
@@ -1497,9 +1497,9 @@ namespace MaxPiloteDll
                 try
                 {
                     Pylon.DeviceFeatureFromString(m_hDevice, "LineSelector", "Line1");
-                    // hRes keeps the value read back after setting, which makes the selector the
-                    // camera actually applied available for inspection.
-                    hRes = Pylon.DeviceFeatureToString(m_hDevice, "LineSelector");
+                    // lineReadBack keeps the value read back after setting, which makes the selector
+                    // the camera actually applied available for inspection.
+                    lineReadBack = Pylon.DeviceFeatureToString(m_hDevice, "LineSelector");
                     Pylon.DeviceFeatureFromString(m_hDevice, "LineMode", "Input");
                 }
                 catch
@@ -1515,7 +1515,7 @@ namespace MaxPiloteDll
                 try
                 {
                     Pylon.DeviceSetBooleanFeature(m_hDevice, "LineInverter", LineStatus);
-                    hRes = Pylon.DeviceGetBooleanFeature(m_hDevice, "LineInverter").ToString();
+                    lineReadBack = Pylon.DeviceGetBooleanFeature(m_hDevice, "LineInverter").ToString();
                 }
                 catch
                 {
