@@ -1924,20 +1924,5 @@ namespace MaxPiloteDll
         }
 
         #endregion
-
-        public delegate void CameraDownloadingEventHandler();
-        public delegate void CamerareadingEventHandler();
-        public delegate void DeviceClosedEventHandler();
-        public delegate void DeviceClosingEventHandler();
-        public delegate void DeviceOpenedEventHandler();
-        public delegate void DeviceRemovedEventHandler();
-        public delegate void ExceptionEventHandler();
-        public delegate void GrabErrorEventHandler();
-        public delegate void GrabTimeOutEventHandler();
-        public delegate void GrabbingStartedEventHandler();
-        public delegate void GrabbingStoppedEventHandler();
-        public delegate void ImageReadyEventHandler();
-        public delegate void LostFrameEventHandler();
-        public delegate void MainWindowSaturationEventHandler();
     }
 }
