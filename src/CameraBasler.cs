@@ -104,7 +104,7 @@ namespace MaxPiloteDll
                       }
                       catch (Exception Event_Evx)
                       {
-                          ShowException(Event_Evx, Cameras.GetLastErrorMessage() + " Camera event registration");
+                          LogException(Event_Evx, Cameras.GetLastErrorMessage() + " Camera event registration");
                       }
 
                       try
@@ -114,7 +114,7 @@ namespace MaxPiloteDll
                       }
                       catch (Exception CameraControl_Evx)
                       {
-                          ShowException(CameraControl_Evx, Cameras.GetLastErrorMessage() + " Camera cotnrol initialization");
+                          LogException(CameraControl_Evx, Cameras.GetLastErrorMessage() + " Camera cotnrol initialization");
                       }
                 }
               }
@@ -122,7 +122,7 @@ namespace MaxPiloteDll
               {
                   // Catches enumeration failures. The error is logged and a message box is shown,
                   // but the object is still constructed.
-                  ShowException(Ini_Cam, Cameras.GetLastErrorMessage() + " Constructor");
+                  LogException(Ini_Cam, Cameras.GetLastErrorMessage() + " Constructor");
                   MessageBox.Show("Error in camera enumeration", "Basler enumeration error");
               }
           }
@@ -279,7 +279,7 @@ namespace MaxPiloteDll
 
               // Private helper functions :
 
-              private void ShowException(Exception e, string additionalErrorMessage)
+              private void LogException(Exception e, string additionalErrorMessage)
               {
                   // Writes the message to the log file only. Nothing is shown to the user.
                   String errmsg = "\n\nLast error message (may not belong to the exception):\n" +
@@ -313,7 +313,7 @@ namespace MaxPiloteDll
                     }
                     catch (Exception Ex)
                     {
-                        ShowException(Ex, Cameras.GetLastErrorMessage() + " BinX");
+                        LogException(Ex, Cameras.GetLastErrorMessage() + " BinX");
                     }
                 }
               }
@@ -337,7 +337,7 @@ namespace MaxPiloteDll
                     }
                     catch (Exception Ex)
                     {
-                        ShowException(Ex, Cameras.GetLastErrorMessage() + " BinY");
+                        LogException(Ex, Cameras.GetLastErrorMessage() + " BinY");
                     }
                 }
               }
@@ -440,7 +440,7 @@ namespace MaxPiloteDll
                     }
                     catch (Exception Ex)
                     {
-                        ShowException(Ex, Cameras.GetLastErrorMessage() + " Set Gain");
+                        LogException(Ex, Cameras.GetLastErrorMessage() + " Set Gain");
                     }
                 }
               }
@@ -473,7 +473,7 @@ namespace MaxPiloteDll
                         }
                         catch (Exception Ex)
                         {
-                            ShowException(Ex, Cameras.GetLastErrorMessage() + " ImageArray get");
+                            LogException(Ex, Cameras.GetLastErrorMessage() + " ImageArray get");
                             return null;
                         }
                       }
@@ -635,7 +635,7 @@ namespace MaxPiloteDll
                   }
                   catch (Exception Ex)
                   {
-                      ShowException(Ex, Cameras.GetLastErrorMessage() + " Startexposure");
+                      LogException(Ex, Cameras.GetLastErrorMessage() + " Startexposure");
                       State = CameraStates.cameraError;
                   }
               }
