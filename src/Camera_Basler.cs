@@ -564,11 +564,8 @@ namespace MaxPiloteDll
                 {
                     try
                     {
-                        if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GammaEnable"))
-                        {
-                            Pylon.DeviceSetBooleanFeature(m_hDevice, "GammaEnable", true);
-                            this.a_CameraParameters.Gamma_Enabled = Gamma_On;
-                        }
+                        Pylon.DeviceSetBooleanFeature(m_hDevice, "GammaEnable", true);
+                        this.a_CameraParameters.Gamma_Enabled = Gamma_On;
                     }
                     catch
                     { }
@@ -580,11 +577,8 @@ namespace MaxPiloteDll
                 {
                     try
                     {
-                        if (Pylon.DeviceFeatureIsImplemented(m_hDevice, "GammaEnable"))
-                        {
-                            Pylon.DeviceSetBooleanFeature(m_hDevice, "GammaEnable", false);
-                            this.a_CameraParameters.Gamma_Enabled = Gamma_On;
-                        }
+                        Pylon.DeviceSetBooleanFeature(m_hDevice, "GammaEnable", false);
+                        this.a_CameraParameters.Gamma_Enabled = Gamma_On;
                     }
                     catch (Exception ex)
                     {
