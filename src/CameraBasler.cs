@@ -578,25 +578,8 @@ namespace MaxPiloteDll
 
               public double PixelSizeY
               {
-                  get
-                  {
-
-                      var currentCulture = Thread.CurrentThread.CurrentCulture;
-                      Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-                      try
-                      {
-                          if (this.CameraName == "acA640-100gm")
-                              return 5.6f;
-                          else if (this.CameraName == "acA1300-30gm")
-                              return 3.75;
-                          else
-                              return 9; 
-                      }
-                      finally
-                      {
-                          Thread.CurrentThread.CurrentCulture = currentCulture;
-                      }
-                  }
+                  // The same per-model sizes as PixelSizeX.
+                  get { return PixelSizeX; }
               }
 
               public string SensorName
